@@ -56,22 +56,13 @@ namespace LuaFramework
 
 		public double GetAllDownloadedSize(string uriStr)
 		{
-			double size = 0;
-			foreach (string[] file in ReadFiles(DataPath, uriStr))
-			{
-				size += double.Parse(file[2]);
-			}
-			return size;
+			return Size(ReadFiles(DataPath, uriStr));
 		}
 
 		public void UpdateSpecificPath(string fullPath, LuaInterface.LuaFunction callback)
 		{
 			System.Collections.Generic.List<string[]> files = Outdated(fullPath);
-			long total = 0;
-			foreach (string[] file in files)
-			{
-				total += long.Parse(file[2]);
-			}
+			long total = Size(files);
 			long downloaded = 0;
 			using (System.Net.WebClient client = new System.Net.WebClient())
 			{
@@ -125,6 +116,16 @@ namespace LuaFramework
 					yield return fields;
 				}
 			}
+		}
+
+		private static long Size(System.Collections.Generic.IEnumerable<string[]> files)
+		{
+			long size = 0;
+			foreach (string[] file in files)
+			{
+				size += long.Parse(file[2]);
+			}
+			return size;
 		}
 
 		private static string Md5(byte[] data)
