@@ -24,7 +24,6 @@ public class LuaFramework_ConfForLuaWrap
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	private static int BindConf(System.IntPtr L)
 	{
-		int result;
 		try
 		{
 			// Exactly two arguments and no instance slot, so scripts call
@@ -35,21 +34,19 @@ public class LuaFramework_ConfForLuaWrap
 			LuaFramework.ConfForLua o = LuaFramework.ConfForLua.BindConf(target, func);
 			// The cast selects the UnityEngine.Object overload of Push.
 			LuaInterface.ToLua.Push(L, (UnityEngine.Object)o);
-			result = 1;
+			return 1;
 		}
 		catch (System.Exception e)
 		{
 			// Managed exceptions must not unwind through native Lua frames, so every failure is
 			// handed to toluaL_exception.
-			result = LuaInterface.LuaDLL.toluaL_exception(L, e, null);
+			return LuaInterface.LuaDLL.toluaL_exception(L, e, null);
 		}
-		return result;
 	}
 
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	private static int AddDoubleValue(System.IntPtr L)
 	{
-		int result;
 		try
 		{
 			// Three arguments because slot 1 is the instance, so scripts call
@@ -59,19 +56,17 @@ public class LuaFramework_ConfForLuaWrap
 			string key = LuaInterface.ToLua.CheckString(L, 2);
 			double value = LuaInterface.LuaDLL.luaL_checknumber(L, 3);
 			obj.AddDoubleValue(key, value);
-			result = 0;
+			return 0;
 		}
 		catch (System.Exception e)
 		{
-			result = LuaInterface.LuaDLL.toluaL_exception(L, e, null);
+			return LuaInterface.LuaDLL.toluaL_exception(L, e, null);
 		}
-		return result;
 	}
 
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	private static int ChangeValue(System.IntPtr L)
 	{
-		int result;
 		try
 		{
 			LuaInterface.ToLua.CheckArgsCount(L, 3);
@@ -79,19 +74,17 @@ public class LuaFramework_ConfForLuaWrap
 			string key = LuaInterface.ToLua.CheckString(L, 2);
 			double value = LuaInterface.LuaDLL.luaL_checknumber(L, 3);
 			obj.ChangeValue(key, value);
-			result = 0;
+			return 0;
 		}
 		catch (System.Exception e)
 		{
-			result = LuaInterface.LuaDLL.toluaL_exception(L, e, null);
+			return LuaInterface.LuaDLL.toluaL_exception(L, e, null);
 		}
-		return result;
 	}
 
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	private static int op_Equality(System.IntPtr L)
 	{
-		int result;
 		try
 		{
 			LuaInterface.ToLua.CheckArgsCount(L, 2);
@@ -100,33 +93,29 @@ public class LuaFramework_ConfForLuaWrap
 			// This is Unity's overloaded ==, so a destroyed component compares equal to nil.
 			bool b = obj == obj2;
 			LuaInterface.LuaDLL.lua_pushboolean(L, b);
-			result = 1;
+			return 1;
 		}
 		catch (System.Exception e)
 		{
-			result = LuaInterface.LuaDLL.toluaL_exception(L, e, null);
+			return LuaInterface.LuaDLL.toluaL_exception(L, e, null);
 		}
-		return result;
 	}
 
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	private static int Lua_ToString(System.IntPtr L)
 	{
 		object obj = LuaInterface.ToLua.ToObject(L, 1);
-		int result;
 		// A nil argument yields nil instead of an error, and either branch pushes exactly one
 		// value.
 		if (obj != null)
 		{
 			LuaInterface.LuaDLL.lua_pushstring(L, obj.ToString());
-			result = 1;
 		}
 		else
 		{
 			LuaInterface.LuaDLL.lua_pushnil(L);
-			result = 1;
 		}
-		return result;
+		return 1;
 	}
 
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
@@ -134,7 +123,6 @@ public class LuaFramework_ConfForLuaWrap
 	{
 		// This is declared outside the try so the catch can tell a nil self from other failures.
 		object obj = null;
-		int result;
 		try
 		{
 			obj = LuaInterface.ToLua.ToObject(L, 1);
@@ -143,20 +131,18 @@ public class LuaFramework_ConfForLuaWrap
 			LuaFramework.ConfForLua confForLua = (LuaFramework.ConfForLua)obj;
 			System.Collections.Generic.Dictionary<string, double> o = confForLua.m_varlist;
 			LuaInterface.ToLua.PushObject(L, o);
-			result = 1;
+			return 1;
 		}
 		catch (System.Exception e)
 		{
-			result = LuaInterface.LuaDLL.toluaL_exception(L, e, (obj != null) ? e.Message : "attempt to index m_varlist on a nil value");
+			return LuaInterface.LuaDLL.toluaL_exception(L, e, (obj != null) ? e.Message : "attempt to index m_varlist on a nil value");
 		}
-		return result;
 	}
 
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	private static int set_m_varlist(System.IntPtr L)
 	{
 		object obj = null;
-		int result;
 		try
 		{
 			obj = LuaInterface.ToLua.ToObject(L, 1);
@@ -164,12 +150,11 @@ public class LuaFramework_ConfForLuaWrap
 			System.Collections.Generic.Dictionary<string, double> m_varlist = (System.Collections.Generic.Dictionary<string, double>)LuaInterface.ToLua.CheckObject(L, 2, typeof(System.Collections.Generic.Dictionary<string, double>));
 			// The whole dictionary is replaced, not merged key by key.
 			confForLua.m_varlist = m_varlist;
-			result = 0;
+			return 0;
 		}
 		catch (System.Exception e)
 		{
-			result = LuaInterface.LuaDLL.toluaL_exception(L, e, (obj != null) ? e.Message : "attempt to index m_varlist on a nil value");
+			return LuaInterface.LuaDLL.toluaL_exception(L, e, (obj != null) ? e.Message : "attempt to index m_varlist on a nil value");
 		}
-		return result;
 	}
 }

@@ -21,7 +21,6 @@ public class LuaFramework_GameManagerWrap
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	private static int GetServerList(System.IntPtr L)
 	{
-		int result;
 		try
 		{
 			// The only argument is the instance, so scripts must use colon syntax:
@@ -31,57 +30,51 @@ public class LuaFramework_GameManagerWrap
 			LuaFramework.GameManager gameManager = (LuaFramework.GameManager)LuaInterface.ToLua.CheckObject(L, 1, typeof(LuaFramework.GameManager));
 			gameManager.GetServerList();
 			// Nothing is pushed, so the Lua call returns no values.
-			result = 0;
+			return 0;
 		}
 		catch (System.Exception e)
 		{
 			// Managed exceptions must not unwind through native Lua frames, so each failure is
 			// passed to toluaL_exception.
-			result = LuaInterface.LuaDLL.toluaL_exception(L, e, null);
+			return LuaInterface.LuaDLL.toluaL_exception(L, e, null);
 		}
-		return result;
 	}
 
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	private static int OpenLoadingPanel(System.IntPtr L)
 	{
-		int result;
 		try
 		{
 			LuaInterface.ToLua.CheckArgsCount(L, 1);
 			LuaFramework.GameManager gameManager = (LuaFramework.GameManager)LuaInterface.ToLua.CheckObject(L, 1, typeof(LuaFramework.GameManager));
 			gameManager.OpenLoadingPanel();
-			result = 0;
+			return 0;
 		}
 		catch (System.Exception e)
 		{
-			result = LuaInterface.LuaDLL.toluaL_exception(L, e, null);
+			return LuaInterface.LuaDLL.toluaL_exception(L, e, null);
 		}
-		return result;
 	}
 
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	private static int CheckExtractResource(System.IntPtr L)
 	{
-		int result;
 		try
 		{
 			LuaInterface.ToLua.CheckArgsCount(L, 1);
 			LuaFramework.GameManager gameManager = (LuaFramework.GameManager)LuaInterface.ToLua.CheckObject(L, 1, typeof(LuaFramework.GameManager));
 			gameManager.CheckExtractResource();
-			result = 0;
+			return 0;
 		}
 		catch (System.Exception e)
 		{
-			result = LuaInterface.LuaDLL.toluaL_exception(L, e, null);
+			return LuaInterface.LuaDLL.toluaL_exception(L, e, null);
 		}
-		return result;
 	}
 
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	private static int NeedUpdateSpecific(System.IntPtr L)
 	{
-		int result;
 		try
 		{
 			// Two arguments: the instance and the string, as in
@@ -93,19 +86,17 @@ public class LuaFramework_GameManagerWrap
 			// The result is pushed as a Lua boolean. On an exception nothing is pushed here and
 			// the catch reports the error.
 			LuaInterface.LuaDLL.lua_pushboolean(L, b);
-			result = 1;
+			return 1;
 		}
 		catch (System.Exception e)
 		{
-			result = LuaInterface.LuaDLL.toluaL_exception(L, e, null);
+			return LuaInterface.LuaDLL.toluaL_exception(L, e, null);
 		}
-		return result;
 	}
 
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	private static int GetAllDownloadedSize(System.IntPtr L)
 	{
-		int result;
 		try
 		{
 			LuaInterface.ToLua.CheckArgsCount(L, 2);
@@ -114,19 +105,17 @@ public class LuaFramework_GameManagerWrap
 			double num = gameManager.GetAllDownloadedSize(uriStr);
 			// The double maps straight onto a Lua number, with no unit conversion in this wrapper.
 			LuaInterface.LuaDLL.lua_pushnumber(L, num);
-			result = 1;
+			return 1;
 		}
 		catch (System.Exception e)
 		{
-			result = LuaInterface.LuaDLL.toluaL_exception(L, e, null);
+			return LuaInterface.LuaDLL.toluaL_exception(L, e, null);
 		}
-		return result;
 	}
 
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	private static int UpdateSpecificPath(System.IntPtr L)
 	{
-		int result;
 		try
 		{
 			// Three arguments: instance, path string and callback, as in
@@ -138,19 +127,17 @@ public class LuaFramework_GameManagerWrap
 			// it and passes it on as is.
 			LuaInterface.LuaFunction callback = LuaInterface.ToLua.CheckLuaFunction(L, 3);
 			gameManager.UpdateSpecificPath(fullPath, callback);
-			result = 0;
+			return 0;
 		}
 		catch (System.Exception e)
 		{
-			result = LuaInterface.LuaDLL.toluaL_exception(L, e, null);
+			return LuaInterface.LuaDLL.toluaL_exception(L, e, null);
 		}
-		return result;
 	}
 
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	private static int op_Equality(System.IntPtr L)
 	{
-		int result;
 		try
 		{
 			LuaInterface.ToLua.CheckArgsCount(L, 2);
@@ -159,32 +146,28 @@ public class LuaFramework_GameManagerWrap
 			// This is Unity's overloaded ==, so a destroyed manager compares equal to nil.
 			bool b = obj == obj2;
 			LuaInterface.LuaDLL.lua_pushboolean(L, b);
-			result = 1;
+			return 1;
 		}
 		catch (System.Exception e)
 		{
-			result = LuaInterface.LuaDLL.toluaL_exception(L, e, null);
+			return LuaInterface.LuaDLL.toluaL_exception(L, e, null);
 		}
-		return result;
 	}
 
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	private static int Lua_ToString(System.IntPtr L)
 	{
 		object obj = LuaInterface.ToLua.ToObject(L, 1);
-		int result;
 		// A nil argument pushes nil rather than raising an error, and both branches return one
 		// value.
 		if (obj != null)
 		{
 			LuaInterface.LuaDLL.lua_pushstring(L, obj.ToString());
-			result = 1;
 		}
 		else
 		{
 			LuaInterface.LuaDLL.lua_pushnil(L);
-			result = 1;
 		}
-		return result;
+		return 1;
 	}
 }

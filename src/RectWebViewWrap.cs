@@ -22,7 +22,6 @@ public class RectWebViewWrap
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	private static int LoadUrl(System.IntPtr L)
 	{
-		int result;
 		try
 		{
 			// Exactly the view and the address are accepted. Any other count raises a Lua error.
@@ -32,19 +31,17 @@ public class RectWebViewWrap
 			rectWebView.LoadUrl(url);
 			// Every wrapper returns the number of values it pushed onto the Lua stack. Calls and
 			// setters push none.
-			result = 0;
+			return 0;
 		}
 		catch (System.Exception e)
 		{
-			result = LuaInterface.LuaDLL.toluaL_exception(L, e, null);
+			return LuaInterface.LuaDLL.toluaL_exception(L, e, null);
 		}
-		return result;
 	}
 
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	private static int op_Equality(System.IntPtr L)
 	{
-		int result;
 		try
 		{
 			LuaInterface.ToLua.CheckArgsCount(L, 2);
@@ -52,13 +49,12 @@ public class RectWebViewWrap
 			UnityEngine.Object rhs = (UnityEngine.Object)LuaInterface.ToLua.ToObject(L, 2);
 			bool b = lhs == rhs;
 			LuaInterface.LuaDLL.lua_pushboolean(L, b);
-			result = 1;
+			return 1;
 		}
 		catch (System.Exception e)
 		{
-			result = LuaInterface.LuaDLL.toluaL_exception(L, e, null);
+			return LuaInterface.LuaDLL.toluaL_exception(L, e, null);
 		}
-		return result;
 	}
 
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
@@ -81,90 +77,81 @@ public class RectWebViewWrap
 	private static int get_Url(System.IntPtr L)
 	{
 		object obj = null;
-		int result;
 		try
 		{
 			obj = LuaInterface.ToLua.ToObject(L, 1);
 			RectWebView rectWebView = (RectWebView)obj;
 			string url = rectWebView.Url;
 			LuaInterface.LuaDLL.lua_pushstring(L, url);
-			result = 1;
+			return 1;
 		}
 		catch (System.Exception e)
 		{
 			// A nil receiver casts to null and the property access throws, so Lua gets its usual
 			// nil-index message instead of the .NET one. A wrong type leaves obj set, so its cast
 			// error text is kept.
-			result = LuaInterface.LuaDLL.toluaL_exception(L, e, (obj != null) ? e.Message : "attempt to index Url on a nil value");
+			return LuaInterface.LuaDLL.toluaL_exception(L, e, (obj != null) ? e.Message : "attempt to index Url on a nil value");
 		}
-		return result;
 	}
 
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	private static int get_canvas_width(System.IntPtr L)
 	{
 		object obj = null;
-		int result;
 		try
 		{
 			obj = LuaInterface.ToLua.ToObject(L, 1);
 			RectWebView rectWebView = (RectWebView)obj;
 			float d = rectWebView.canvas_width;
 			LuaInterface.LuaDLL.lua_pushnumber(L, d);
-			result = 1;
+			return 1;
 		}
 		catch (System.Exception e)
 		{
-			result = LuaInterface.LuaDLL.toluaL_exception(L, e, (obj != null) ? e.Message : "attempt to index canvas_width on a nil value");
+			return LuaInterface.LuaDLL.toluaL_exception(L, e, (obj != null) ? e.Message : "attempt to index canvas_width on a nil value");
 		}
-		return result;
 	}
 
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	private static int get_canvas_height(System.IntPtr L)
 	{
 		object obj = null;
-		int result;
 		try
 		{
 			obj = LuaInterface.ToLua.ToObject(L, 1);
 			RectWebView rectWebView = (RectWebView)obj;
 			float d = rectWebView.canvas_height;
 			LuaInterface.LuaDLL.lua_pushnumber(L, d);
-			result = 1;
+			return 1;
 		}
 		catch (System.Exception e)
 		{
-			result = LuaInterface.LuaDLL.toluaL_exception(L, e, (obj != null) ? e.Message : "attempt to index canvas_height on a nil value");
+			return LuaInterface.LuaDLL.toluaL_exception(L, e, (obj != null) ? e.Message : "attempt to index canvas_height on a nil value");
 		}
-		return result;
 	}
 
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	private static int set_Url(System.IntPtr L)
 	{
 		object obj = null;
-		int result;
 		try
 		{
 			obj = LuaInterface.ToLua.ToObject(L, 1);
 			RectWebView rectWebView = (RectWebView)obj;
 			string url = LuaInterface.ToLua.CheckString(L, 2);
 			rectWebView.Url = url;
-			result = 0;
+			return 0;
 		}
 		catch (System.Exception e)
 		{
-			result = LuaInterface.LuaDLL.toluaL_exception(L, e, (obj != null) ? e.Message : "attempt to index Url on a nil value");
+			return LuaInterface.LuaDLL.toluaL_exception(L, e, (obj != null) ? e.Message : "attempt to index Url on a nil value");
 		}
-		return result;
 	}
 
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	private static int set_canvas_width(System.IntPtr L)
 	{
 		object obj = null;
-		int result;
 		try
 		{
 			obj = LuaInterface.ToLua.ToObject(L, 1);
@@ -172,32 +159,29 @@ public class RectWebViewWrap
 			// Lua numbers are doubles, so the value is narrowed to float and may lose precision.
 			float canvas_width = (float)LuaInterface.LuaDLL.luaL_checknumber(L, 2);
 			rectWebView.canvas_width = canvas_width;
-			result = 0;
+			return 0;
 		}
 		catch (System.Exception e)
 		{
-			result = LuaInterface.LuaDLL.toluaL_exception(L, e, (obj != null) ? e.Message : "attempt to index canvas_width on a nil value");
+			return LuaInterface.LuaDLL.toluaL_exception(L, e, (obj != null) ? e.Message : "attempt to index canvas_width on a nil value");
 		}
-		return result;
 	}
 
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	private static int set_canvas_height(System.IntPtr L)
 	{
 		object obj = null;
-		int result;
 		try
 		{
 			obj = LuaInterface.ToLua.ToObject(L, 1);
 			RectWebView rectWebView = (RectWebView)obj;
 			float canvas_height = (float)LuaInterface.LuaDLL.luaL_checknumber(L, 2);
 			rectWebView.canvas_height = canvas_height;
-			result = 0;
+			return 0;
 		}
 		catch (System.Exception e)
 		{
-			result = LuaInterface.LuaDLL.toluaL_exception(L, e, (obj != null) ? e.Message : "attempt to index canvas_height on a nil value");
+			return LuaInterface.LuaDLL.toluaL_exception(L, e, (obj != null) ? e.Message : "attempt to index canvas_height on a nil value");
 		}
-		return result;
 	}
 }
