@@ -3,7 +3,7 @@ public class RectWebViewWrap
 	public static void Register(LuaInterface.LuaState L)
 	{
 		// MonoBehaviour is given as the base, so Lua lookups fall through to inherited members.
-		L.BeginClass(typeof(RectWebView), typeof(UnityEngine.MonoBehaviour), null);
+		L.BeginClass(typeof(RectWebView), typeof(UnityEngine.MonoBehaviour));
 		L.RegFunction("LoadUrl", new LuaInterface.LuaCSFunction(RectWebViewWrap.LoadUrl));
 		// Unity's overloaded == is used, so a destroyed view compares equal to nil or to another
 		// destroyed view. ToObject rather than CheckObject lets either side be nil.

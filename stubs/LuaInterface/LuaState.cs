@@ -97,11 +97,11 @@ end";
 			return new LuaFunction(lua, lua.Ref(KeraLua.LuaRegistry.Index));
 		}
 
-		public void BeginClass(System.Type t, System.Type baseType, string name = null)
+		public void BeginClass(System.Type t, System.Type baseType)
 		{
 			lua.GetField(KeraLua.LuaRegistry.Index, "tolua_begin");
 			lua.PushString(t.Namespace ?? "");
-			lua.PushString(name ?? t.Name);
+			lua.PushString(t.Name);
 			lua.PushString(t.FullName);
 			lua.Call(3, 1);
 		}
